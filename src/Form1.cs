@@ -66,7 +66,7 @@ namespace WindowsApplication1
         bool zenmen = true;
         //form4_coppyで使ってるお
         string[] subtitle_split = { "//" };
-        string[] delimiter2 = new string[] { "\r\n" };
+        string[] delimiter2 = new string[] { "\r\n", "\n" };
         string[] delimiter3 = new string[] { " -> " };
         List<string> cate_main = new List<string>();
         List<string> f_tikan = new List<string>();
@@ -498,9 +498,9 @@ namespace WindowsApplication1
                 packet_str = listBox1.SelectedItems[i].ToString().Replace("\r\n", "");
                 if (packet_str.StartsWith(pass))
                 {
-                    // Masked lines are copied in full, prefix included; both branches only remove
-                    // the visited-link NUL.
-                    copystr += packet_str.Replace("\0", "");
+                    // Masked lines are copied without the mask prefix, which only hides them on
+                    // screen; both branches remove the visited-link NUL.
+                    copystr += packet_str.Substring(pass.Length).Replace("\0", "");
                 }
                 else
                 {
@@ -700,11 +700,9 @@ namespace WindowsApplication1
         {
             Form3 form3 = new Form3(1, zenmen, toolStripComboBox1.Text);
             DialogResult dr = form3.ShowDialog();
-            if (dr == DialogResult.OK && cate_no > 0 && cate_no - 1 < toolStripComboBox1.Items.Count)
+            if (dr == DialogResult.OK && cate_no >= 0 && cate_no < toolStripComboBox1.Items.Count)
             {
-                // Combo items and cate_main slots are taken to be offset by one here; the item at
-                // cate_no - 1 is renamed.
-                toolStripComboBox1.Items[cate_no - 1] = form3.txt;
+                toolStripComboBox1.Items[cate_no] = form3.txt;
 
                 //フラグ-->
                 henko2 = true;
@@ -957,9 +955,7 @@ namespace WindowsApplication1
                     if (listBox1.Items.Count > list_max) break;
                     foreach (string hyoki in subtitle_split)
                     {
-                        // Here an empty entry in subtitle_split matches every line, since this
-                        // check does not skip empty markers as the others do.
-                        if (line.StartsWith(hyoki))
+                        if (hyoki != string.Empty && line.StartsWith(hyoki))
                         {
                             //List Subの文章がかぶる場合の対応
                             int ss = 1;
@@ -1010,9 +1006,9 @@ namespace WindowsApplication1
                 }
                 else
                 {
-                    if (dr == DialogResult.Cancel && cate_no > 0 && cate_no - 1 < toolStripComboBox1.Items.Count)
+                    if (dr == DialogResult.Cancel && cate_no >= 0 && cate_no < toolStripComboBox1.Items.Count)
                     {
-                        toolStripComboBox1.Items[cate_no - 1] = toolStripComboBox1.Text;
+                        toolStripComboBox1.Items[cate_no] = toolStripComboBox1.Text;
                         henko2 = true;
                     }
                 }
@@ -1037,10 +1033,7 @@ namespace WindowsApplication1
                         Microsoft.Win32.RegistryKey regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\まとめてコピペ２");
                         if (regKey != null)
                         {
-                            // This writes the value "key", while the constructor reads
-                            // "lisencekey", so a key accepted here is not read back on the next
-                            // start.
-                            regKey.SetValue("key", key);
+                            regKey.SetValue("lisencekey", key);
                         }
                         regKey.Close();
                     }
@@ -1191,6 +1184,7 @@ namespace WindowsApplication1
             if (dr == DialogResult.OK)
             {
                 kido = form5.kido;
+                uc1.tm_kido.Checked = kido;
                 zenmen = form5.zenmen;
                 this.TopMost = zenmen;
                 clipB = form5.clipB;

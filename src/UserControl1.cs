@@ -61,7 +61,7 @@ namespace WindowsApplication1
 
             // Default picture beside the working directory; a stored path replaces it only if that
             // file still exists.
-            IconFileName = Directory.GetCurrentDirectory() + @"\key3.gif";
+            IconFileName = Path.Combine(Directory.GetCurrentDirectory(), "key3.gif");
             ReadRegistryKey();//レジストリ読込み
 
             CreateIcon();   //Forme作成
