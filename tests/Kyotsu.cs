@@ -138,9 +138,9 @@ public class Kyotsu : IDisposable
         }
     }
 
-    static Process Xclip(string args)
+    static Process Xsel(string args)
     {
-        ProcessStartInfo psi = new ProcessStartInfo("xclip", "-selection clipboard " + args);
+        ProcessStartInfo psi = new ProcessStartInfo("xsel", "-b " + args);
         psi.UseShellExecute = false;
         psi.RedirectStandardInput = true;
         psi.RedirectStandardOutput = true;
@@ -150,7 +150,7 @@ public class Kyotsu : IDisposable
     //ほかのプログラムからコピーする
     public static void Kopi(string text)
     {
-        Process p = Xclip("-i");
+        Process p = Xsel("-i");
         p.StandardInput.Write(text);
         p.StandardInput.Close();
         Matsu(() => p.HasExited);
@@ -159,7 +159,8 @@ public class Kyotsu : IDisposable
     //ほかのプログラムからクリップボードを読む
     public static string Clip()
     {
-        Process p = Xclip("-o");
+        Application.DoEvents();
+        Process p = Xsel("-o");
         System.Threading.Tasks.Task<string> s = p.StandardOutput.ReadToEndAsync();
         Matsu(() => p.HasExited && s.IsCompleted);
         return s.Result;
