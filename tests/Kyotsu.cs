@@ -96,7 +96,7 @@ public class Kyotsu : IDisposable
         Timer t = new Timer { Interval = 50 };
         t.Tick += (s, e) =>
         {
-            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+            Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
             if (f == null) return;
             t.Stop();
             act(f);
