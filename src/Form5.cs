@@ -54,19 +54,34 @@ namespace WindowsApplication1
             tikan_check(this, EventArgs.Empty);
         }
 
+        //置換リストを検索と置換に分ける
+        private void tikan_bunkatsu(string list, List<string> f, List<string> r)
+        {
+            f.Clear();
+            r.Clear();
+            foreach (string item in list.Split('\n'))
+            {
+                string[] ary = item.Split(delimiter3, StringSplitOptions.None);
+                if (ary.Length > 1)
+                {
+                    f.Add(ary[0]);
+                    r.Add(ary[1]);
+                }
+            }
+        }
+
         //置換の確認
         private void tikan_check(object sender, EventArgs e)
         {
             string str = textBox4.Text;
+            List<string> f = new List<string>();
+            List<string> r = new List<string>();
+            tikan_bunkatsu(textBox3.Text.Replace("\r", ""), f, r);
             try
             {
-                foreach (string item in textBox3.Text.Replace("\r", "").Split('\n'))
+                for (int a = 0; a < f.Count; a++)
                 {
-                    string[] ary = item.Split(delimiter3, StringSplitOptions.None);
-                    if (ary.Length > 1)
-                    {
-                        str = checkBox6.Checked ? Regex.Replace(str, ary[0], ary[1]) : str.Replace(ary[0], ary[1]);
-                    }
+                    str = checkBox6.Checked ? Regex.Replace(str, f[a], r[a]) : str.Replace(f[a], r[a]);
                 }
             }
             catch (ArgumentException)
@@ -100,17 +115,7 @@ namespace WindowsApplication1
             list_max = max;
             key = textBox8.Text;
 
-            f_tikan.Clear();
-            r_tikan.Clear();
-            foreach (string item in replace_list.Split('\n'))
-            {
-                string[] ary = item.Split(delimiter3, StringSplitOptions.None);
-                if (ary.Length > 1)
-                {
-                    f_tikan.Add(ary[0]);
-                    r_tikan.Add(ary[1]);
-                }
-            }
+            tikan_bunkatsu(replace_list, f_tikan, r_tikan);
 
             RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\まとめてコピペ２");
             if (regKey != null)

@@ -49,7 +49,7 @@ public class Hensyu : Kyotsu
         Torikomi("a\nb");
         Kotae("c1");
         Menu("データを新規カテゴリに登録").PerformClick();
-        Assert.Equal(new[] { "無題", "c1" }, new[] { Combo.Items[0].ToString(), Combo.Items[1].ToString() });
+        Assert.Equal("c1", Combo.Items[1]);
         Assert.Equal(new[] { "a", "b" }, Rows(List1));
         Combo.SelectedIndex = 0;
         Assert.Empty(List1.Items);

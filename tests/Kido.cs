@@ -22,7 +22,6 @@ public class Kido : Kyotsu
         Kidou();
         Assert.True(uc.Visible);
         Assert.True(fo.Visible);
-
     }
 
     [Fact]
@@ -34,7 +33,7 @@ public class Kido : Kyotsu
         Kidou();
         Fairu(txt);
         Menu("開く").PerformClick();
-        Assert.Equal(new[] { "無題" }, new[] { Combo.Items[0].ToString() });
+        Assert.Equal("無題", Combo.Items[0]);
         Assert.Equal(new[] { "a", "//h", "b" }, Rows(List1));
         Assert.Equal(new[] { "ALL", "//h" }, Rows(List2));
 

@@ -109,12 +109,12 @@ public class Kyotsu : IDisposable
         Kotae(f => f.DialogResult = dr);
     }
 
-    public static void Kotae(string text, string button = "button1")
+    public static void Kotae(string text)
     {
         Kotae(f =>
         {
             Find<TextBox>(f, "textBox1").Text = text;
-            Find<Button>(f, button).PerformClick();
+            Find<Button>(f, "button1").PerformClick();
         });
     }
 

@@ -19,10 +19,10 @@ static int started;
 static Display *own[2];
 static XErrorHandler previous;
 
-/* A viewer window may be gone before its notice arrives: errors on this file's own connections
- * are dropped, all others go to the handler that was set before. */
 int SendMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam);
 
+/* A viewer window may be gone before its notice arrives: errors on this file's own connections
+ * are dropped, all others go to the handler that was set before. */
 static int on_error(Display *dpy, XErrorEvent *err)
 {
     if (dpy == own[0] || dpy == own[1])
