@@ -1466,6 +1466,8 @@ namespace WindowsApplication1
                     toolStripComboBox1.Items.RemoveAt(cate_no);
                     // After removal the previous category is shown; setting the index reloads the
                     // list from cate_main.
+                    henko = false;
+                    henko2 = true;
                     cate_no--;
                     if (toolStripComboBox1.Items.Count > 0)
                     {
@@ -1551,12 +1553,12 @@ namespace WindowsApplication1
         /// </summary>
         private void open_file(string fn)
         {
-            toolStripComboBox1.Items.Clear();
-            cate_no = 0;
-            subcate_no = 0;
-
             if (File.Exists(fn))
             {
+                toolStripComboBox1.Items.Clear();
+                cate_no = 0;
+                subcate_no = 0;
+
                 XmlTextReader vm = null;
                 try
                 {

@@ -26,6 +26,7 @@ namespace WindowsApplication1
         List<string> f_tikan;
         List<string> r_tikan;
         string[] delimiter3 = new string[] { " -> " };
+        bool tikan_dekinai = false;
 
         public Form5(bool kido, bool zenmen, bool clipB, bool hyper_link, string[] subtitle_split, string pass, string replace_list,
                      string replace_check, ref List<string> f_tikan, ref List<string> r_tikan, bool replace_seiki, bool file_kido,
@@ -77,6 +78,7 @@ namespace WindowsApplication1
             List<string> f = new List<string>();
             List<string> r = new List<string>();
             tikan_bunkatsu(textBox3.Text.Replace("\r", ""), f, r);
+            tikan_dekinai = false;
             try
             {
                 for (int a = 0; a < f.Count; a++)
@@ -87,6 +89,7 @@ namespace WindowsApplication1
             catch (ArgumentException)
             {
                 str = "置換できません。";
+                tikan_dekinai = true;
             }
             textBox5.Text = str;
         }
@@ -97,6 +100,11 @@ namespace WindowsApplication1
             if (!short.TryParse(textBox6.Text, out max) || max < 1)
             {
                 MessageBox.Show("リストの最大行数には1以上の数字を入力してください。");
+                return;
+            }
+            if (tikan_dekinai)
+            {
+                MessageBox.Show("置換リストに置換できない行があります。");
                 return;
             }
             kido = checkBox1.Checked;

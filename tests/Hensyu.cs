@@ -67,10 +67,13 @@ public class Hensyu : Kyotsu
             .Invoke(Combo.ComboBox, new object[] { new KeyEventArgs(Keys.Return) });
         Assert.Equal("c3", Combo.Items[1]);
 
+        fo.Show();
+        Torikomi("d");
         Kotae(DialogResult.OK);
         Context("このカテゴリとそのデータを削除する").PerformClick();
         Assert.Single(Combo.Items);
         Assert.Equal(0, Combo.SelectedIndex);
+        Assert.Empty(List1.Items);
 
         bool deta = false;
         Kotae(f => { deta = f.Text == ""; f.DialogResult = DialogResult.OK; });

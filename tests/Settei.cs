@@ -87,6 +87,19 @@ public class Settei_gamen : Kyotsu
         Sentaku(0);
         Assert.Equal("noE", Clip());
         Assert.Equal("(o)(n) -> $2$1\ne -> E", Yomu("replace_list"));
+
+        bool deta = false;
+        Kotae(f =>
+        {
+            Find<TextBox>(f, "textBox3").Text = "( -> x";
+            Kotae(m => { deta = true; m.DialogResult = DialogResult.OK; });
+            Find<Button>(f, "button1").PerformClick();
+            Matsu(() => deta);
+            f.DialogResult = DialogResult.Cancel;
+        });
+        Menu("環境設定").PerformClick();
+        Assert.True(deta);
+        Assert.Equal("(o)(n) -> $2$1\ne -> E", Yomu("replace_list"));
     }
 
     [Fact]
@@ -113,6 +126,12 @@ public class Settei_gamen : Kyotsu
         uc.tm_exit.PerformClick();
         Kidou();
         Assert.Equal(new[] { "f2" }, Rows(List1));
+        Dispose();
+
+        File.Delete(f2);
+        Kidou();
+        Torikomi("x");
+        Assert.Equal(new[] { "x" }, Rows(List1));
     }
 
     [Fact]
