@@ -126,7 +126,7 @@ namespace WindowsApplication1
         private void Form4_FormClosed(object sender, FormClosedEventArgs e)
         {
             kensaku = "";
-            if (listBox1 != null) listBox1.Refresh();
+            listBox1.Refresh();
         }
     }
 }

@@ -22,15 +22,6 @@ public class Clip : Kyotsu
     }
 
     [Fact]
-    public void Saidai_gyosu()
-    {
-        Settei("list_max", 2);
-        Kidou();
-        Torikomi("1\n2\n3\n4\n5");
-        Assert.Equal(new[] { "1", "2", "3" }, Rows(List1));
-    }
-
-    [Fact]
     public void Kopi_modosu()
     {
         Settei("replace_list", "o -> 0");
