@@ -167,15 +167,12 @@ namespace WindowsApplication1
                             listbox2_tyosei();
 
                         }
-
-
-                        // The notification is passed on to the next viewer only inside the capture
-                        // branch, so changes skipped by the guard above are not forwarded down the
-                        // chain.
-                        if (NextHandle != IntPtr.Zero)
-                        {
-                            SendMessage(NextHandle, msg.Msg, msg.WParam, msg.LParam);
-                        }
+                    }
+                    // The notification is passed on to the next viewer whether or not it was
+                    // captured here.
+                    if (NextHandle != IntPtr.Zero)
+                    {
+                        SendMessage(NextHandle, msg.Msg, msg.WParam, msg.LParam);
                     }
                     // start is cleared after every notification, so the first notification after
                     // registration, which SetClipboardViewer sends at once, is swallowed by the
@@ -467,6 +464,7 @@ namespace WindowsApplication1
                 {
                     TextRenderer.DrawText(g, moji, e.Font, rect, forecolor);
                 }
+                font.Dispose();
             }
             e.DrawFocusRectangle();
         }
@@ -819,7 +817,7 @@ namespace WindowsApplication1
                 int n = listBox1.SelectedIndex;
                 if (n >= 0 && n < listBox1.Items.Count)
                 {
-                    if (listBox1.Items[n].ToString().Contains("http://"))
+                    if (listBox1.Items[n].ToString().Contains("http://") || listBox1.Items[n].ToString().Contains("https://"))
                     {
                         // The same URL pattern as the drawing code; only the first link in a row
                         // is opened.
@@ -903,7 +901,7 @@ namespace WindowsApplication1
             //各行読み込んで1つの文字列に。
             for (int i = start; i <= end; i++)
             {
-                str = str + listBox1.Items[i].ToString() + "\r\n";
+                if (item_delfull == 1 || listBox1.GetSelected(i)) str = str + listBox1.Items[i].ToString() + "\r\n";
             }
             Form2 form2 = new Form2(ref str, zenmen);
             hensyutyu = true;
@@ -1041,8 +1039,9 @@ namespace WindowsApplication1
             }
             if (toolStripComboBox1.Items.Count < 4 || key == lisencepass)
             {
-                // The current list is copied into a new cate_main slot, and slot 0 is emptied, so
-                // the captured lines move into the new category.
+                // The current list is copied into a new cate_main slot; when it came from slot 0,
+                // slot 0 is emptied, so the captured lines move into the new category.
+                int moto_no = cate_no;
                 cate_main.Add("");
                 cate_no = cate_main.Count - 1;
                 form4_copy.cate_no = cate_no;
@@ -1056,7 +1055,7 @@ namespace WindowsApplication1
 
 
                 toolStripComboBox1.Items.Add(toolStripComboBox1.Text);
-                cate_main[0] = "";
+                if (moto_no == 0) cate_main[0] = "";
                 // Setting the index raises SelectedIndexChanged; henko was cleared just before, so
                 // the new slot is not overwritten by the list contents.
                 toolStripComboBox1.SelectedIndex = cate_no;
@@ -1278,7 +1277,14 @@ namespace WindowsApplication1
                             if (dr2 == DialogResult.OK)
                             {
                                 save_file(saveFileDialog1.FileName);
-
+                                // A failed save also cancels the close.
+                                if (henko || henko2)
+                                {
+                                    e.Cancel = true;
+                                    allclose = false;
+                                    hide = false;
+                                    return;
+                                }
                             }
                             else if (dr2 == DialogResult.Cancel)
                             {
@@ -1333,6 +1339,7 @@ namespace WindowsApplication1
                     activeKey.DeleteValue(Application.ProductName);
                 }
                 activeKey.Close();
+                regKey.Close();
             }
         }
         #region 'サブリスト
@@ -1357,8 +1364,8 @@ namespace WindowsApplication1
                     int ss = 1;
                     int tikan = 0;
                     // The unique suffix is chosen before the marker is added, so it checks the
-                    // name without the marker.
-                    while (listBox2.Items.IndexOf(ccc + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                    // name with the marker that will be added.
+                    while (listBox2.Items.IndexOf(subtitle_split[0] + ccc + sub_str) >= 0 && tikan < listBox2.Items.Count)
                     {
                         ss++;
                         sub_str = ss.ToString();
@@ -1415,7 +1422,7 @@ namespace WindowsApplication1
                                 }
                             }
                         }
-                        listBox1.Items[n] = subtitle_split[0] + ccc;
+                        if (hyoki_tikan) listBox1.Items[n] = subtitle_split[0] + ccc;
                         henko = true;
                     }
                 }
@@ -1503,8 +1510,9 @@ namespace WindowsApplication1
             {
                 case DialogResult.Yes:
                     SaveFile_ToolStripMenuItem_Click(sender, e);
-                    // After saving, falls through to clearing; if the save dialog is cancelled,
-                    // the data is still cleared.
+                    // After saving, falls through to clearing; if the save dialog is cancelled or
+                    // the save fails, the data is kept.
+                    if (henko || henko2) return;
                     goto default;
                 case DialogResult.Cancel:
                     return;
@@ -1779,6 +1787,7 @@ namespace WindowsApplication1
             }
             catch (Exception err)//←例外の受け取り
             {
+                henko2 = true;
                 MessageBox.Show(err.ToString());
             }
             finally

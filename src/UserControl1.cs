@@ -171,9 +171,19 @@ namespace WindowsApplication1
             openFileDialog1.Filter = "画像ファイル(*.gif,*.jpg,*.bmp)|*.gif;*.jpg;*.bmp|All files(*.*)|*.*";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                Bitmap bitmap;
+                try
+                {
+                    bitmap = new Bitmap(openFileDialog1.FileName);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("画像ファイルを開けません。");
+                    return;
+                }
                 IconFileName = openFileDialog1.FileName;
-                Bitmap bitmap = new Bitmap(IconFileName);
                 Size = bitmap.Size;
+                if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
                 this.BackgroundImage = bitmap;
                 // Keeps the picture fully inside the working area measured at Load; otherwise
                 // moves it 10 px in from the bottom right corner.

@@ -1,4 +1,7 @@
+using System;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -71,5 +74,16 @@ public class Clip : Kyotsu
         });
         Context("編集").PerformClick();
         Assert.Equal(new[] { "a" }, Rows(List1));
+    }
+
+    [Fact]
+    public void Rinku()
+    {
+        Kidou();
+        Torikomi("https://example.com/");
+        Sentaku(0);
+        Exception e = Record.Exception(() => typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(List1, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }));
+        Assert.IsType<Win32Exception>(e.InnerException);
     }
 }

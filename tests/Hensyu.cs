@@ -27,6 +27,16 @@ public class Hensyu : Kyotsu
         Menu("画面上のデータを編集する").PerformClick();
         Assert.Equal(new[] { "a", "B", "//y", "d" }, Rows(List1));
         Assert.Equal(new[] { "ALL", "//y" }, Rows(List2));
+
+        Kotae("d");
+        Menu("画面上のデータを編集する").PerformClick();
+        Assert.Equal(new[] { "a", "B", "d" }, Rows(List1));
+        Assert.Equal(new[] { "ALL" }, Rows(List2));
+
+        Sentaku(0, 2);
+        Kotae(f => Find<Button>(f, "button1").PerformClick());
+        Context("編集").PerformClick();
+        Assert.Equal(new[] { "a", "d", "B" }, Rows(List1));
     }
 
     [Fact]
@@ -80,6 +90,16 @@ public class Hensyu : Kyotsu
         Context("このカテゴリとそのデータを削除する").PerformClick();
         Assert.True(deta);
         Assert.Single(Combo.Items);
+
+        Kotae("c4");
+        Menu("データを新規カテゴリに登録").PerformClick();
+        Combo.SelectedIndex = 0;
+        Torikomi("z");
+        Combo.SelectedIndex = 1;
+        Kotae("c5");
+        Menu("データを新規カテゴリに登録").PerformClick();
+        Combo.SelectedIndex = 0;
+        Assert.Equal(new[] { "z" }, Rows(List1));
     }
 
     [Fact]
@@ -110,6 +130,8 @@ public class Hensyu : Kyotsu
         Find<ToolStrip>(fo, "toolStrip1").Items["toolStripButton4"].PerformClick();
         Assert.Equal(new[] { "a", "b", "//c", "d" }, Rows(List1));
         Assert.Equal(new[] { "ALL", "//c" }, Rows(List2));
+        Find<ToolStrip>(fo, "toolStrip1").Items["toolStripButton4"].PerformClick();
+        Assert.Equal(new[] { "a", "b", "//c", "d" }, Rows(List1));
 
         List2.SelectedIndex = 1;
         Assert.Equal(2, Field<int>(fo, "sub_start"));

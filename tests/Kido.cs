@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using WindowsApplication1;
 using Xunit;
@@ -70,6 +73,16 @@ public class Kido : Kyotsu
         Context("削除").PerformClick();
         Menu("上書き保存").PerformClick();
         Assert.Contains("<copy_main>y</copy_main>", File.ReadAllText(xml));
+
+        Sentaku(0);
+        Context("目隠し").PerformClick();
+        Kotae(f =>
+        {
+            Kotae(s => s.Controls.OfType<Button>().First(x => x.Text == "Cancel").PerformClick());
+            f.DialogResult = DialogResult.Yes;
+        });
+        Menu("新規作成").PerformClick();
+        Assert.Equal(new[] { ">>y" }, Rows(List1));
     }
 
     [Fact]
@@ -84,5 +97,23 @@ public class Kido : Kyotsu
         Assert.True(uc.IsDisposed || !uc.Visible);
         Assert.Equal(300, Convert.ToInt32(Yomu("key_x")));
         Assert.Equal(200, Convert.ToInt32(Yomu("key_y")));
+    }
+
+    [Fact]
+    public void Aikon()
+    {
+        string gif = Path.GetTempFileName() + ".gif";
+        new Bitmap(130, 40).Save(gif, ImageFormat.Gif);
+        Kidou();
+        Fairu(gif);
+        uc.tm_icon.PerformClick();
+        Assert.Equal(new Size(130, 40), uc.Size);
+
+        bool deta = false;
+        Fairu(Path.GetTempFileName(), m => { deta = true; m.DialogResult = DialogResult.OK; });
+        uc.tm_icon.PerformClick();
+        Assert.True(deta);
+        Assert.Equal(new Size(130, 40), uc.Size);
+        Assert.Equal(gif, Field<string>(uc, "IconFileName"));
     }
 }

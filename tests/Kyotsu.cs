@@ -119,12 +119,13 @@ public class Kyotsu : IDisposable
     }
 
     //ファイルダイアログにパスを入れる
-    public static void Fairu(string path)
+    public static void Fairu(string path, Action<Form> tsugi = null)
     {
         Kotae(f =>
         {
             f.Controls.OfType<ComboBox>().Last(x => x.GetType() == typeof(ComboBox)).Text = path;
             f.Controls.OfType<Button>().First(x => x.Text == "Save" || x.Text == "Open").PerformClick();
+            if (tsugi != null) Kotae(tsugi);
         });
     }
 

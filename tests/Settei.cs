@@ -146,6 +146,13 @@ public class Settei_gamen : Kyotsu
         Kotae(DialogResult.Cancel);
         fo.Close();
         Assert.True(fo.Visible);
+        Kotae(f =>
+        {
+            Fairu(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "a.xml"), m => m.DialogResult = DialogResult.OK);
+            f.DialogResult = DialogResult.Yes;
+        });
+        fo.Close();
+        Assert.True(fo.Visible);
         Kotae(DialogResult.No);
         fo.Location = new System.Drawing.Point(120, 90);
         fo.Close();
