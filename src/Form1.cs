@@ -1277,18 +1277,10 @@ namespace WindowsApplication1
                             if (dr2 == DialogResult.OK)
                             {
                                 save_file(saveFileDialog1.FileName);
-                                // A failed save also cancels the close.
-                                if (henko || henko2)
-                                {
-                                    e.Cancel = true;
-                                    allclose = false;
-                                    hide = false;
-                                    return;
-                                }
                             }
-                            else if (dr2 == DialogResult.Cancel)
+                            if (henko || henko2)
                             {
-                                // Cancelling the save dialog also cancels the close, so unsaved
+                                // A cancelled or failed save also cancels the close, so unsaved
                                 // data is not lost.
                                 e.Cancel = true;
                                 allclose = false;
