@@ -218,17 +218,17 @@ namespace WindowsApplication1
         string lisencepass = "LICENSE_KEY_PLACEHOLDER";
 
         #region '起動
-        public Form1(ref NotifyIcon a, bool a2, bool a3, bool a4, UserControl1 a5)
+        public Form1(ref NotifyIcon notifyIcon, bool start, bool kido, bool jyotyu, UserControl1 uc1)
         {
             
-            notifyIcon = a;
+            this.notifyIcon = notifyIcon;
 
-            start2 = a2;
-            start = a2;
+            start2 = start;
+            this.start = start;
 
-            kido = a3;
-            jyotyu = a4;
-            uc1 = a5;
+            this.kido = kido;
+            this.jyotyu = jyotyu;
+            this.uc1 = uc1;
 
             InitializeComponent();
             start_str = System.Windows.Forms.Clipboard.GetText();
@@ -385,10 +385,10 @@ namespace WindowsApplication1
                 }
                 else if (form4_copy.kensaku != string.Empty)
                 {
-                    Color bakuchi = Color.Silver;
+                    Color haikei = Color.Silver;
                     if (form4_copy.search_flag && form4_copy.search_line == e.Index)
                     {
-                        bakuchi = Color.Gray;
+                        haikei = Color.Gray;
                         // The search row is highlighted darker only once: the flag is cleared by
                         // the first paint of that row.
                         form4_copy.search_flag = false;
@@ -405,7 +405,7 @@ namespace WindowsApplication1
                             Size textSize2 = TextRenderer.MeasureText(g, packet, e.Font, new Size(int.MaxValue, int.MaxValue), TextFormatFlags.NoPadding);
                             rect.Width = textSize2.Width;
                             if (rg.IsMatch(packet))
-                                TextRenderer.DrawText(g, packet, e.Font, rect, forecolor, bakuchi, TextFormatFlags.NoPadding);
+                                TextRenderer.DrawText(g, packet, e.Font, rect, forecolor, haikei, TextFormatFlags.NoPadding);
                             else
                                 TextRenderer.DrawText(g, packet, e.Font, rect, forecolor, TextFormatFlags.NoPadding);
                             rect.Location = new Point(rect.X + rect.Width, rect.Y);
@@ -419,7 +419,7 @@ namespace WindowsApplication1
                             Size textSize2 = TextRenderer.MeasureText(g, packet, e.Font, new Size(int.MaxValue, int.MinValue), TextFormatFlags.NoPadding);
                             rect.Width = textSize2.Width;
                             if (packet.Contains(form4_copy.kensaku))
-                                TextRenderer.DrawText(g, packet, e.Font, rect, forecolor, bakuchi, TextFormatFlags.NoPadding);
+                                TextRenderer.DrawText(g, packet, e.Font, rect, forecolor, haikei, TextFormatFlags.NoPadding);
                             else
                                 TextRenderer.DrawText(g, packet, e.Font, rect, forecolor, TextFormatFlags.NoPadding);
                             rect.Location = new Point(rect.X + rect.Width, rect.Y);
@@ -595,15 +595,15 @@ namespace WindowsApplication1
             listbox2_tyosei();
         }
 
-        /// <param name="a1">0:リストボックスで選択してるところ。
+        /// <param name="mode">0:リストボックスで選択してるところ。
         ///                  1:すべて削除</param>
-        private void list_remove(int a1)
+        private void list_remove(int mode)
         {
 
             int n = 0;
             int zen = 0;
             int ato = 0;
-            if (a1 == 0)//リストボックスで選択してるところ。
+            if (mode == 0)//リストボックスで選択してるところ。
             {
                 ato = listBox1.SelectedIndices.Count - 1;
             }
@@ -624,7 +624,7 @@ namespace WindowsApplication1
             // vanish.
             for (int i = ato; i >= zen; i--)
             {
-                if (a1 == 0)//リストボックスで選択してるところ。
+                if (mode == 0)//リストボックスで選択してるところ。
                 {
                     n = listBox1.SelectedIndices[i];
                 }
@@ -1350,19 +1350,19 @@ namespace WindowsApplication1
                 {
                     n = listBox1.SelectedIndices[i];
                     int aaa = n;
-                    string ccc = listBox1.Items[n].ToString();
+                    string moji = listBox1.Items[n].ToString();
 
                     string sub_str = "";
                     int ss = 1;
                     int tikan = 0;
                     // The unique suffix is chosen before the marker is added, so it checks the
                     // name with the marker that will be added.
-                    while (listBox2.Items.IndexOf(subtitle_split[0] + ccc + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                    while (listBox2.Items.IndexOf(subtitle_split[0] + moji + sub_str) >= 0 && tikan < listBox2.Items.Count)
                     {
                         ss++;
                         sub_str = ss.ToString();
                     }
-                    ccc += sub_str;
+                    moji += sub_str;
                     if (n > -1 && n < listBox1.Items.Count)
                     {
                         bool hyoki_tikan = false;
@@ -1370,7 +1370,7 @@ namespace WindowsApplication1
                         {
                             // hyoki_tikan makes sure the heading is inserted into listBox2 once,
                             // even with several markers set.
-                            if (hyoki != string.Empty && !hyoki_tikan && !ccc.StartsWith(hyoki))
+                            if (hyoki != string.Empty && !hyoki_tikan && !moji.StartsWith(hyoki))
                             {
                                 if (subcate_no > 0)
                                 {
@@ -1382,7 +1382,7 @@ namespace WindowsApplication1
                                         if (sub_end < sub_start) sub_end = sub_start;
                                         if (subcate_no + 1 <= listBox2.Items.Count)
                                         {
-                                            listBox2.Items.Insert(subcate_no + 1, subtitle_split[0] + ccc);
+                                            listBox2.Items.Insert(subcate_no + 1, subtitle_split[0] + moji);
                                             hyoki_tikan = true;
                                         }
                                     }
@@ -1409,12 +1409,12 @@ namespace WindowsApplication1
                                     } while (!hyokiFlag);
                                     int insert_page = listBox2.Items.IndexOf(listBox1.Items[zen2].ToString()) + 1;
                                     if (insert_page <= 0) insert_page = 1;
-                                    listBox2.Items.Insert(insert_page, subtitle_split[0] + ccc);
+                                    listBox2.Items.Insert(insert_page, subtitle_split[0] + moji);
                                     hyoki_tikan = true;
                                 }
                             }
                         }
-                        if (hyoki_tikan) listBox1.Items[n] = subtitle_split[0] + ccc;
+                        if (hyoki_tikan) listBox1.Items[n] = subtitle_split[0] + moji;
                         henko = true;
                     }
                 }
@@ -1559,22 +1559,22 @@ namespace WindowsApplication1
                 cate_no = 0;
                 subcate_no = 0;
 
-                XmlTextReader vm = null;
+                XmlTextReader xtr = null;
                 try
                 {
-                    vm = new XmlTextReader(fn);
-                    vm.XmlResolver = null;
-                    while (vm.Read())
+                    xtr = new XmlTextReader(fn);
+                    xtr.XmlResolver = null;
+                    while (xtr.Read())
                     {
-                        if (vm.NodeType == XmlNodeType.Element)
+                        if (xtr.NodeType == XmlNodeType.Element)
                         {
-                            switch (vm.LocalName)
+                            switch (xtr.LocalName)
                             {
                                 case "cate":
-                                    toolStripComboBox1.Items.Add(vm.ReadString());
+                                    toolStripComboBox1.Items.Add(xtr.ReadString());
                                     break;
                                 case "cate_no":
-                                    string n_str = vm.ReadString();
+                                    string n_str = xtr.ReadString();
                                     // Elements are read in file order; cate_no must come after all
                                     // cate elements and before the copy_main elements, since it
                                     // clears the lists.
@@ -1583,12 +1583,12 @@ namespace WindowsApplication1
                                     all_clear();
                                     break;
                                 case "subcate_no":
-                                    string s_str = vm.ReadString();
+                                    string s_str = xtr.ReadString();
                                     if (s_str != string.Empty)
                                         subcate_no = Convert.ToInt16(s_str);
                                     break;
                                 case "copy_main":
-                                    cate_main.Add(vm.ReadString());
+                                    cate_main.Add(xtr.ReadString());
                                     break;
                                 default:
                                     //何もしない
@@ -1619,9 +1619,9 @@ namespace WindowsApplication1
                 }
                 finally
                 {
-                    // If the XmlTextReader constructor itself throws, vm is null and this line
+                    // If the XmlTextReader constructor itself throws, xtr is null and this line
                     // throws.
-                    vm.Close();
+                    xtr.Close();
                 }
                 this.form4_copy.cate_no = cate_no;
                 this.form4_copy.subcate_no = subcate_no;
@@ -1643,14 +1643,14 @@ namespace WindowsApplication1
             try
             {
                 sr = new StreamReader(fn, System.Text.Encoding.Default);
-                string texx = "";
+                string line = "";
                 cate_no = 0;
                 subcate_no = 0;
                 toolStripComboBox1.Items.Add("無題");
                 toolStripComboBox1.Text = "無題";
                 all_clear();
                 cate_main.Add("");
-                while ((texx = sr.ReadLine()) != null)
+                while ((line = sr.ReadLine()) != null)
                 {
                     if (listBox1.Items.Count > list_max)
                     {
@@ -1659,7 +1659,7 @@ namespace WindowsApplication1
                     string sub_str = "";
                     int ss = 1;
                     int tikan = 0;
-                    while (listBox2.Items.IndexOf(texx + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                    while (listBox2.Items.IndexOf(line + sub_str) >= 0 && tikan < listBox2.Items.Count)
                     {
                         ss++;
                         sub_str = ss.ToString();
@@ -1667,14 +1667,14 @@ namespace WindowsApplication1
 
                     foreach (string hyoki in subtitle_split)
                     {
-                        if (hyoki != string.Empty && texx.StartsWith(hyoki))
+                        if (hyoki != string.Empty && line.StartsWith(hyoki))
                         {
-                            listBox2.Items.Add(texx + sub_str);
+                            listBox2.Items.Add(line + sub_str);
                         }
                     }
 
-                    cate_main[0] += texx + sub_str + "\r\n";
-                    listBox1.Items.Add(texx + sub_str);
+                    cate_main[0] += line + sub_str + "\r\n";
+                    listBox1.Items.Add(line + sub_str);
                 }
                 while (cate_main[0].EndsWith("\r\n")) cate_main[0] = cate_main[0].Remove(cate_main[0].LastIndexOf("\r\n"));
                 henko = false;

@@ -34,7 +34,7 @@ namespace WindowsApplication1
         //起動と同時に開く
         bool kido = false;
 
-        bool flag3 = false;
+        bool menu_hyojityu = false;
 
         //助手キーの位置を記憶
         int key_x;
@@ -205,7 +205,7 @@ namespace WindowsApplication1
         {
             // A click that opens the tray menu should not also open the form, so clicks are
             // ignored while the menu is open.
-            if (flag3) { return; }
+            if (menu_hyojityu) { return; }
             fo1.Show();
         }
 
@@ -347,12 +347,12 @@ namespace WindowsApplication1
 
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            flag3 = true;
+            menu_hyojityu = true;
         }
 
         private void contextMenuStrip1_Closing(object sender, System.Windows.Forms.ToolStripDropDownClosingEventArgs e)
         {
-            flag3 = false;
+            menu_hyojityu = false;
         }
 
         private void UserControl1_Load(object sender, EventArgs e)
