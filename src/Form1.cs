@@ -60,7 +60,7 @@ namespace WindowsApplication1
         public static extern IntPtr SetClipboardViewer(IntPtr hWndNewViewer);
         const int WM_DRAWCLIPBOARD = 0x0308;
         const int WM_CHANGECBCHAIN = 0x030D;
-        const int WM_QUERYENDSESSION = (17);
+        const int WM_QUERYENDSESSION = 0x0011;
 
         //***全面表示***
         bool zenmen = true;
@@ -102,7 +102,6 @@ namespace WindowsApplication1
                         if (this.Visible == false) toolStripComboBox1.SelectedIndex = 0;
                         this.TopMost = true;
                         string clipStr = Clipboard.GetText();
-                        int wa = 0;
                         int wari = 0;
                         if (clipStr != String.Empty)
                         {
@@ -119,13 +118,11 @@ namespace WindowsApplication1
                                     {
                                         //List Subの文章がかぶる場合の対応
                                         int ss = 1;
-                                        int tikan = 0;
                                         // Subheading names must be unique in listBox2 because sub
                                         // ranges are found with IndexOf; a duplicate gets a
                                         // counter suffix, e.g. "//a" already present becomes
-                                        // "//a2", then "//a3". tikan never changes, so the loop
-                                        // ends only when a free name is found.
-                                        while (listBox2.Items.IndexOf(line + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                                        // "//a2", then "//a3".
+                                        while (listBox2.Items.IndexOf(line + sub_str) >= 0)
                                         {
                                             ss++;
                                             sub_str = ss.ToString();
@@ -157,7 +154,6 @@ namespace WindowsApplication1
                                     // heading's own range instead.
                                     if (wari == 0) sub_end++;
                                 }
-                                wa++;
                             }
 
                             form4_copy.sub_end = sub_end;
@@ -773,11 +769,10 @@ namespace WindowsApplication1
         private void listBox2_SelectedIndexChanged(object sender, EventArgs e)
         {
             int n = listBox2.SelectedIndex;
-            // If nothing is selected, index 0 ("ALL") is used; the next check can then never fail.
+            // If nothing is selected, index 0 ("ALL") is used.
             if (n < 0 || n > listBox2.Items.Count) n = 0;
 
 
-            if (n < 0 || n > listBox2.Items.Count) return;
             subcate_no = n;
             form4_copy.subcate_no = subcate_no;
             // A section runs from its heading row to the row before the next heading; if the
@@ -852,7 +847,7 @@ namespace WindowsApplication1
             int item_delfull = 0;
             // Telling apart the "edit all" menu item from the context item or a double-click; the
             // whole section, or the whole list, is then edited and replaced as one.
-            if (sender.GetHashCode() == dETAToolStripMenuItem.GetHashCode())
+            if (sender == dETAToolStripMenuItem)
             {
                 if (subcate_no > 0)
                 {
@@ -914,7 +909,6 @@ namespace WindowsApplication1
                 int saveCate = subcate_no;
                 list_remove(item_delfull);
                 int wa = 0;
-                int wari = 0;
 
                 int zen = start;
                 int ato = start;
@@ -957,9 +951,7 @@ namespace WindowsApplication1
                         {
                             //List Subの文章がかぶる場合の対応
                             int ss = 1;
-                            int tikan = 0;
-                            while (listBox2.Items.IndexOf(line + sub_str) >= 0 &&
-                                   tikan < listBox2.Items.Count)
+                            while (listBox2.Items.IndexOf(line + sub_str) >= 0)
                             {
                                 ss++;
                                 sub_str = ss.ToString();
@@ -970,7 +962,6 @@ namespace WindowsApplication1
                             wa++;
                         }
                     }
-                    wari++;
                     listBox1.Items.Insert(ato++, line + sub_str);
                 }
 
@@ -1121,8 +1112,7 @@ namespace WindowsApplication1
                                 //List Subの文章がかぶる場合の対応
                                 sub_str = "";
                                 int ss = 1;
-                                int tikan = 0;
-                                while (listBox2.Items.IndexOf(str + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                                while (listBox2.Items.IndexOf(str + sub_str) >= 0)
                                 {
                                     ss++;
                                     sub_str = ss.ToString();
@@ -1205,8 +1195,7 @@ namespace WindowsApplication1
                             {
                                 //List Subの文章がかぶる場合の対応
                                 int ss = 1;
-                                int tikan = 0;
-                                while (listBox2.Items.IndexOf(line + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                                while (listBox2.Items.IndexOf(line + sub_str) >= 0)
                                 {
                                     ss++;
                                     sub_str = ss.ToString();
@@ -1349,15 +1338,13 @@ namespace WindowsApplication1
                 for (int i = zen; i >= 0; i--)
                 {
                     n = listBox1.SelectedIndices[i];
-                    int aaa = n;
                     string moji = listBox1.Items[n].ToString();
 
                     string sub_str = "";
                     int ss = 1;
-                    int tikan = 0;
                     // The unique suffix is chosen before the marker is added, so it checks the
                     // name with the marker that will be added.
-                    while (listBox2.Items.IndexOf(subtitle_split[0] + moji + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                    while (listBox2.Items.IndexOf(subtitle_split[0] + moji + sub_str) >= 0)
                     {
                         ss++;
                         sub_str = ss.ToString();
@@ -1391,7 +1378,7 @@ namespace WindowsApplication1
                                 {
 
                                     bool hyokiFlag = false;
-                                    int zen2 = aaa;
+                                    int zen2 = n;
                                     do
                                     {
                                         zen2--;
@@ -1658,8 +1645,7 @@ namespace WindowsApplication1
                     }
                     string sub_str = "";
                     int ss = 1;
-                    int tikan = 0;
-                    while (listBox2.Items.IndexOf(line + sub_str) >= 0 && tikan < listBox2.Items.Count)
+                    while (listBox2.Items.IndexOf(line + sub_str) >= 0)
                     {
                         ss++;
                         sub_str = ss.ToString();

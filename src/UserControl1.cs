@@ -312,7 +312,7 @@ namespace WindowsApplication1
 
         private void KidoOPENToolStripMenuItem_Click(object sender, System.EventArgs e) {
 
-            this.tm_kido.Checked = !this.tm_kido.Checked;;
+            this.tm_kido.Checked = !this.tm_kido.Checked;
             kido = this.tm_kido.Checked;
         }
 
